@@ -1,0 +1,14 @@
+namespace ToolboxEditorForBB;
+
+static class ApplicationConfiguration
+{
+    /// <summary>
+    /// Must run before any form is created, or text rendering cannot be set.
+    /// </summary>
+    public static void Initialize()
+    {
+        Application.EnableVisualStyles();
+        Application.SetCompatibleTextRenderingDefault(false);
+        Application.SetHighDpiMode(HighDpiMode.SystemAware);
+    }
+}
