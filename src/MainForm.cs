@@ -253,6 +253,7 @@ namespace ToolboxEditorForBB
             OpenedFileName = "";
             IsDirty = false;
             DisableToolboxEdits();
+            DisableAirportEdits();
             ApplyChangesbutton.Enabled = false;
             ApplyChangesbutton.BackColor = StdButtonColor;
             ApplyAirportChangesbutton.Enabled = false;
@@ -730,7 +731,9 @@ namespace ToolboxEditorForBB
 
         private void ToolBoxdataGridView_SelectionChanged(object sender, EventArgs e)
         {
-            if (ToolBoxdataGridView.RowCount < 1) return;
+            // Under Mono the grid still shows removed rows while the list is cleared or shortened,
+            // so nothing is filled until its rows have caught up with the list.
+            if (ToolBoxdataGridView.RowCount < 1 || ToolBoxdataGridView.RowCount > ToolboxItems.Count) return;
             if (ToolBoxdataGridView.SelectedRows.Count < 1)
             {
                 ToolBoxdataGridView.Rows[0].Selected = true;
@@ -935,7 +938,7 @@ namespace ToolboxEditorForBB
         private void CreditmaskedTextBox_Leave(object sender, EventArgs e)
         {
             string result = CreditmaskedTextBox.Text;
-            int value = HrMinToMin(result, true);
+            int value = HrMinToMin(result, false);
             if (value < 0)
             {
                 CreditmaskedTextBox.Text = "";
@@ -953,7 +956,7 @@ namespace ToolboxEditorForBB
         private void HardmaskedTextBox_Leave(object sender, EventArgs e)
         {
             string result = HardmaskedTextBox.Text;
-            int value = HrMinToMin(result, true);
+            int value = HrMinToMin(result, false);
             if (value < 0)
             {
                 HardmaskedTextBox.Text = "";
@@ -1280,7 +1283,7 @@ namespace ToolboxEditorForBB
 
         private void AirportdataGridView_SelectionChanged(object sender, EventArgs e)
         {
-            if (AirportdataGridView.RowCount < 1) return;
+            if (AirportdataGridView.RowCount < 1 || AirportdataGridView.RowCount > Airports.Count) return;
             if (AirportdataGridView.SelectedRows.Count < 1)
             {
                 AirportdataGridView.Rows[0].Selected = true;
