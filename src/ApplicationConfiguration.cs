@@ -9,6 +9,8 @@ static class ApplicationConfiguration
     {
         Application.EnableVisualStyles();
         Application.SetCompatibleTextRenderingDefault(false);
+#if NET
         Application.SetHighDpiMode(HighDpiMode.SystemAware);
+#endif
     }
 }
