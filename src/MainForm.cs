@@ -248,12 +248,15 @@ namespace ToolboxEditorForBB
 
         public void DeleteAll()
         {
-            ToolboxItems.Clear();
-            Airports.Clear();
             OpenedFileName = "";
             IsDirty = false;
+            // The edits are switched off before the lists are cleared, so a pending edit is
+            // dropped: Mono raises RowLeave for the cleared rows, and with Apply off it asks
+            // nothing.
             DisableToolboxEdits();
             DisableAirportEdits();
+            ToolboxItems.Clear();
+            Airports.Clear();
             ApplyChangesbutton.Enabled = false;
             ApplyChangesbutton.BackColor = StdButtonColor;
             ApplyAirportChangesbutton.Enabled = false;
@@ -713,13 +716,17 @@ namespace ToolboxEditorForBB
             CheckDuplicateToolboxItems();
             CheckDuplicateAirports();
             tabControl1.SelectTab(0);
+            // As at start-up, the first row of each grid becomes current, which loads it into its
+            // panel and leaves Apply unlit. Mono's grid selects none when its list is refilled.
             if (ToolboxItems.Count > 0)
             {
                 EnableToolboxEdits();
+                ToolBoxdataGridView.CurrentCell = ToolBoxdataGridView.Rows[0].Cells[0];
             }
             if (Airports.Count > 0)
             {
                 EnableAirportEdits();
+                AirportdataGridView.CurrentCell = AirportdataGridView.Rows[0].Cells[0];
             }
 
             // Cleared last, after DeleteAll marked the form dirty, so a freshly loaded file counts
@@ -732,8 +739,15 @@ namespace ToolboxEditorForBB
         private void ToolBoxdataGridView_SelectionChanged(object sender, EventArgs e)
         {
             // Under Mono the grid still shows removed rows while the list is cleared or shortened,
-            // so nothing is filled until its rows have caught up with the list.
-            if (ToolBoxdataGridView.RowCount < 1 || ToolBoxdataGridView.RowCount > ToolboxItems.Count) return;
+            // and moves the selection then. Nothing is filled until its rows have caught up with
+            // the list, so the handler runs again once the change is done: Mono raises no
+            // SelectionChanged of its own then.
+            if (ToolBoxdataGridView.RowCount < 1) return;
+            if (ToolBoxdataGridView.RowCount > ToolboxItems.Count)
+            {
+                BeginInvoke(new EventHandler(ToolBoxdataGridView_SelectionChanged), sender, e);
+                return;
+            }
             if (ToolBoxdataGridView.SelectedRows.Count < 1)
             {
                 ToolBoxdataGridView.Rows[0].Selected = true;
@@ -988,6 +1002,9 @@ namespace ToolboxEditorForBB
 
             if (MessageBox.Show("Are you sure you want to Delete" + ToolboxItems[rowIndex].ThreeChar, "Toolbox Editor", MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes)
             {
+                // A pending edit of the deleted item is dropped, so the RowLeave that Mono raises
+                // for its row asks nothing.
+                ApplyChangesbutton.Enabled = false;
                 ToolboxItems.RemoveAt(rowIndex);
                 IsDirty = true;
                 // The row above the deleted one becomes selected, which loads it into the panel.
@@ -1143,6 +1160,7 @@ namespace ToolboxEditorForBB
 
             if (MessageBox.Show("Are you sure you want to Delete" + Airports[rowIndex].ThreeChar, "BB Toolbox Editor", MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes)
             {
+                ApplyAirportChangesbutton.Enabled = false;
                 Airports.RemoveAt(rowIndex);
                 IsDirty = true;
                 if (rowIndex > 0)
@@ -1283,7 +1301,12 @@ namespace ToolboxEditorForBB
 
         private void AirportdataGridView_SelectionChanged(object sender, EventArgs e)
         {
-            if (AirportdataGridView.RowCount < 1 || AirportdataGridView.RowCount > Airports.Count) return;
+            if (AirportdataGridView.RowCount < 1) return;
+            if (AirportdataGridView.RowCount > Airports.Count)
+            {
+                BeginInvoke(new EventHandler(AirportdataGridView_SelectionChanged), sender, e);
+                return;
+            }
             if (AirportdataGridView.SelectedRows.Count < 1)
             {
                 AirportdataGridView.Rows[0].Selected = true;

@@ -267,9 +267,37 @@ namespace ToolboxEditorForBB.Tests
         }
 
         [Fact]
-        public void NewEmptiesBothLists()
+        public void DeletingTheLastRowLoadsTheRowAbove()
+        {
+            MainForm form = Start(WriteBox(new[] { Item("AAA", "Pilot", "AA"), Item("MMM", "Pilot", "MM"), Item("ZZZ", "Pilot", "ZZ") },
+                new[] { Airport("BKK", "PULLMAN"), Airport("LHR", "HILTON") }));
+            DataGridView grid = Find<DataGridView>(form, "ToolBoxdataGridView");
+            grid.CurrentCell = grid.Rows[2].Cells[0];
+
+            // What Delete Selected Item does once the user answers Yes.
+            form.ToolboxItems.RemoveAt(2);
+            grid.Rows[1].Selected = true;
+            Application.DoEvents();
+
+            Assert.Equal("MMM", Find<MaskedTextBox>(form, "ThreeCharmaskedTextBox").Text);
+
+            ShowTab(form, 1);
+            DataGridView airports = Find<DataGridView>(form, "AirportdataGridView");
+            airports.CurrentCell = airports.Rows[1].Cells[0];
+            form.Airports.RemoveAt(1);
+            airports.Rows[0].Selected = true;
+            Application.DoEvents();
+
+            Assert.Equal("PULLMAN", Find<TextBox>(form, "HoteltextBox").Text);
+        }
+
+        [Fact]
+        public void NewEmptiesBothListsAndDropsPendingEdits()
         {
             MainForm form = Start(WriteBox(new[] { Item("AAA", "Pilot", "AA") }, new[] { Airport("LHR", "HILTON") }));
+            Find<MaskedTextBox>(form, "DescriptionmaskedTextBox").Text = "EDITED";
+            ShowTab(form, 1);
+            Find<TextBox>(form, "HoteltextBox").Text = "SAVOY";
 
             Menu(form, "newToolStripMenuItem").PerformClick();
 
@@ -281,7 +309,7 @@ namespace ToolboxEditorForBB.Tests
         [Fact]
         public void RecentFilesReopenAndClear()
         {
-            string path = WriteBox(new[] { Item("AAA", "Pilot", "AA") });
+            string path = WriteBox(new[] { Item("AAA", "Pilot", "AA") }, new[] { Airport("LHR", "HILTON") });
             MainForm form = Start(path);
             var recent = (ToolStripMenuItem)Menu(form, "recentFilesToolStripMenuItem");
             Menu(form, "newToolStripMenuItem").PerformClick();
@@ -291,6 +319,13 @@ namespace ToolboxEditorForBB.Tests
 
             Assert.Equal(path, recent.DropDownItems[0].Tag);
             Assert.Equal("BBB", form.ToolboxItems.Single().ThreeChar);
+            // As at start-up, the first row of each grid is selected, shown and not yet changed.
+            Assert.True(Find<DataGridView>(form, "ToolBoxdataGridView").Rows[0].Selected);
+            Assert.Equal("BBB", Find<MaskedTextBox>(form, "ThreeCharmaskedTextBox").Text);
+            Assert.False(Find<Button>(form, "ApplyChangesbutton").Enabled);
+            Assert.True(Find<DataGridView>(form, "AirportdataGridView").Rows[0].Selected);
+            Assert.Equal("HILTON", Find<TextBox>(form, "HoteltextBox").Text);
+            Assert.False(Find<Button>(form, "ApplyAirportChangesbutton").Enabled);
 
             recent.DropDownItems.Cast<ToolStripItem>().Single(i => i.Text == "Clear Recent Files").PerformClick();
 
