@@ -248,15 +248,12 @@ namespace ToolboxEditorForBB
 
         public void DeleteAll()
         {
-            OpenedFileName = "";
-            IsDirty = false;
-            // The edits are switched off before the lists are cleared, so a pending edit is
-            // dropped: Mono raises RowLeave for the cleared rows, and with Apply off it asks
-            // nothing.
-            DisableToolboxEdits();
-            DisableAirportEdits();
             ToolboxItems.Clear();
             Airports.Clear();
+            OpenedFileName = "";
+            IsDirty = false;
+            DisableToolboxEdits();
+            DisableAirportEdits();
             ApplyChangesbutton.Enabled = false;
             ApplyChangesbutton.BackColor = StdButtonColor;
             ApplyAirportChangesbutton.Enabled = false;
@@ -1002,9 +999,6 @@ namespace ToolboxEditorForBB
 
             if (MessageBox.Show("Are you sure you want to Delete" + ToolboxItems[rowIndex].ThreeChar, "Toolbox Editor", MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes)
             {
-                // A pending edit of the deleted item is dropped, so the RowLeave that Mono raises
-                // for its row asks nothing.
-                ApplyChangesbutton.Enabled = false;
                 ToolboxItems.RemoveAt(rowIndex);
                 IsDirty = true;
                 // The row above the deleted one becomes selected, which loads it into the panel.
@@ -1160,7 +1154,6 @@ namespace ToolboxEditorForBB
 
             if (MessageBox.Show("Are you sure you want to Delete" + Airports[rowIndex].ThreeChar, "BB Toolbox Editor", MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes)
             {
-                ApplyAirportChangesbutton.Enabled = false;
                 Airports.RemoveAt(rowIndex);
                 IsDirty = true;
                 if (rowIndex > 0)
@@ -1633,7 +1626,7 @@ namespace ToolboxEditorForBB
         {
             // Same order as the toolbox grid: the boxes still hold the edits for the row being
             // left.
-            if (ApplyAirportChangesbutton.Enabled == true)
+            if (ApplyAirportChangesbutton.Enabled == true && AirportdataGridView.RowCount <= Airports.Count)
             {
                 string toolboxitemname = AirportdataGridView.Rows[e.RowIndex].Cells[0].Value.ToString();
                 if (MessageBox.Show("Save the changes to Airport " + toolboxitemname + " you were editing", "BB Toolbox Editor", MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes)
@@ -1647,8 +1640,9 @@ namespace ToolboxEditorForBB
         private void ToolBoxdataGridView_RowLeave(object sender, DataGridViewCellEventArgs e)
         {
             // RowLeave comes before SelectionChanged refills the boxes, so the edits being asked
-            // about are still in them.
-            if (ApplyChangesbutton.Enabled == true)
+            // about are still in them. Mono also raises it for a row being removed while its grid
+            // still holds the row: the item is gone, so its edit is dropped without asking.
+            if (ApplyChangesbutton.Enabled == true && ToolBoxdataGridView.RowCount <= ToolboxItems.Count)
             {
                 string toolboxitemname = ToolBoxdataGridView.Rows[e.RowIndex].Cells[0].Value.ToString();
                 if (MessageBox.Show("Save the changes to Toolbox Item " + toolboxitemname + " you were editing", "BB Toolbox Editor", MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes)
