@@ -1505,7 +1505,8 @@ namespace ToolboxEditorForBB
                         string line;
                         while ((line = reader.ReadLine()) != null)
                         {
-                            FileLines.Add(line);   // Add each line to the list
+                            // Padded to the full 99 columns, so an empty or short line reads as blanks
+                            FileLines.Add(line.PadRight(99));   // Add each line to the list
                         }
                     }
 
@@ -1532,7 +1533,7 @@ namespace ToolboxEditorForBB
                     threeCharAirportCode = FileLines[n].Substring(56, 3);
                     // The fields sit in fixed zero-based columns. The airport code is characters
                     // 56 to 58, and the hotel name starts at 59 and spans 40 characters.
-                    if (threeCharAirportCode == "   ")     // if blank skip it.   should never happen
+                    if (threeCharAirportCode == "   ")     // if blank, as on a short line, skip it.
                         continue;
 
                     // Four blank characters at the hotel position mean the line has no hotel. Such
