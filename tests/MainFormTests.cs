@@ -134,6 +134,18 @@ namespace ToolboxEditorForBB.Tests
             Assert.Equal("", form.ToolboxItems.Single(i => i.PilotCabin == "Pilot").Errors_Warnings);
             Assert.All(form.ToolboxItems.Where(i => i.PilotCabin == "Cabin"), i => Assert.Contains(" Dup 2 Char AB at index", i.Errors_Warnings));
             Assert.Equal(3, Find<DataGridView>(form, "AirportdataGridView").RowCount);
+
+            // Each Apply rebuilds the warnings: a second one leaves one per row, and fixing the
+            // code clears both.
+            ShowTab(form, 1);
+            Find<DataGridView>(form, "AirportdataGridView").Rows[2].Selected = true;
+            Button apply = Find<Button>(form, "ApplyAirportChangesbutton");
+            Find<TextBox>(form, "HoteltextBox").Text = "RITZ";
+            apply.PerformClick();
+            Assert.Equal(" Dup 3 Char LHR at index 1", form.Airports[2].Errors_Warnings);
+            Find<MaskedTextBox>(form, "ThreeCharAirportCodemaskedTextBox").Text = "CDG";
+            apply.PerformClick();
+            Assert.Equal(new[] { "", "" }, new[] { form.Airports[1].Errors_Warnings, form.Airports[2].Errors_Warnings });
         }
 
         [Fact]
