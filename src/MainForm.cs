@@ -69,8 +69,7 @@ namespace ToolboxEditorForBB
             // the not-found message.
             if (args.Length > 0)
             {
-                string firstArgument = args[0];
-                OpenFile(firstArgument);
+                OpenFile(args[0]);
             }
 
         }
@@ -675,9 +674,7 @@ namespace ToolboxEditorForBB
                     // Now Add them to the ToolBoxIems
                     for (n = 0; n < SortedToolboxItems.Count; n++)
                     {
-                        ToolboxItem item = new ToolboxItem(this);
-                        item = SortedToolboxItems[n];
-                        ToolboxItems.Add(item);
+                        ToolboxItems.Add(SortedToolboxItems[n]);
                     }
 
                     // Sort by alphabetical name
@@ -686,9 +683,7 @@ namespace ToolboxEditorForBB
                     // And add to Airports
                     for (n = 0; n < SortedAirports.Count; n++)
                     {
-                        AirportData item = new AirportData(this);
-                        item = SortedAirports[n];
-                        Airports.Add(item);
+                        Airports.Add(SortedAirports[n]);
                     }
 
                 }
