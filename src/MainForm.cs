@@ -1624,8 +1624,8 @@ namespace ToolboxEditorForBB
             // left.
             if (ApplyAirportChangesbutton.Enabled == true && AirportdataGridView.RowCount <= Airports.Count)
             {
-                string toolboxitemname = AirportdataGridView.Rows[e.RowIndex].Cells[0].Value.ToString();
-                if (MessageBox.Show("Save the changes to Airport " + toolboxitemname + " you were editing", "BB Toolbox Editor", MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes)
+                string airportname = AirportdataGridView.Rows[e.RowIndex].Cells[0].Value.ToString();
+                if (MessageBox.Show("Save the changes to Airport " + airportname + " you were editing", "BB Toolbox Editor", MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes)
                 {
                     ApplyAirportChanges();
                 }
