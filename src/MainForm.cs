@@ -13,7 +13,6 @@ namespace ToolboxEditorForBB
     public partial class MainForm : Form
     {
         bool IsDirty = false;
-        string backupDirectory;        // Fully qualified directory for backup files
         Color StdButtonColor;
 
         private const int MaxRecentFiles = 5;
